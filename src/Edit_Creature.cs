@@ -7,7 +7,6 @@ using MySql.Data.MySqlClient;
 using NWN2Toolset.NWN2.Data.Blueprints;
 using NWN2Toolset.NWN2.Data.Campaign;
 using NWN2Toolset;
-using OEIShared.UI;
 using OEIShared.Utils;
 using leg_common;
 

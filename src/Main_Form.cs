@@ -10,7 +10,6 @@ using NWN2Toolset;
 using NWN2Toolset.NWN2.Data;
 using NWN2Toolset.NWN2.Data.Instances;
 using NWN2Toolset.NWN2.Data.Blueprints;
-using NWN2Toolset.NWN2.Data.BlueprintsInformation;
 using MySql.Data.MySqlClient;
 
 namespace Legends_Banter_Plugin
