@@ -308,8 +308,9 @@ namespace Legends_Banter_Plugin
             if (!SQLConnect.SQLExecDirect("DELETE FROM `" + myConfig.BanterDBPrefix + "_convos` WHERE `ConvoID` = '" + Utility.GetCleanString(this.textBoxConvoGroup.Text) + "' AND `TimingID` = '" + Utility.GetCleanString(this.textBoxDelay.Text) + "' AND `NPCTag` = '" + Utility.GetCleanString(this.textBoxObjectTag.Text) + "'"))
                 return;
 
-            // removes entry from datagrid
-            this.dataGridViewConvoMessages.Rows.RemoveAt(this.dataGridViewConvoMessages.CurrentCell.RowIndex);
+            // removes entry from datagrid; setting the group text box above may have reloaded the
+            // grid and moved the current cell, so the row is the one remembered before
+            this.dataGridViewConvoMessages.Rows.RemoveAt(iSelected);
         }
 
         /// <summary>
