@@ -87,6 +87,16 @@ namespace Legends_Banter_Plugin.Tests
 
         public static void Click(Form form, string name) => Find<Button>(form, name).PerformClick();
 
+        /// <summary>A new folder holding empty resource files of these names, as a module or campaign folder.</summary>
+        public static string Folder(params string[] files)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(dir);
+            foreach (string file in files)
+                File.WriteAllText(Path.Combine(dir, file), "");
+            return dir;
+        }
+
         /// <summary>
         /// Runs body with one setting of a settings file beside the plug-in changed, then restores the file.
         /// </summary>
