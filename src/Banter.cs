@@ -101,30 +101,6 @@ namespace Legends_Banter_Plugin
             }
         }
 
-        /// <summary>
-        /// Runs one statement with its @BanterID and @Line values; false after a MySQL error.
-        /// </summary>
-        private bool ExecBanterCommand(string sCmd, string sBanterID, string sLine)
-        {
-            try
-            {
-                using (MySqlConnection myConn = new MySqlConnection(mysConnect.ConString))
-                using (MySqlCommand myCmd = new MySqlCommand(sCmd, myConn))
-                {
-                    myCmd.Parameters.AddWithValue("@BanterID", sBanterID);
-                    myCmd.Parameters.AddWithValue("@Line", sLine);
-                    myConn.Open();
-                    myCmd.ExecuteNonQuery();
-                }
-                return true;
-            }
-            catch (MySqlException oErr)
-            {
-                MessageBox.Show("Error " + oErr.Number.ToString() + " has occurred: " + oErr.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                return false;
-            }
-        }
-
         private void buttonAdd_Click(object sender, EventArgs e)
         {
             // The ID box takes at most 16 characters. Both fields must be non-empty before
@@ -142,7 +118,8 @@ namespace Legends_Banter_Plugin
             }
 
             string sBanterID = Utility.GetCleanTagString(textBoxBanterID.Text);
-            if (!ExecBanterCommand("INSERT INTO `" + myConfig.BanterDBPrefix + "_oneliners` (`BanterID`, `Line`) VALUES (@BanterID, @Line)", sBanterID, textBoxBanterLine.Text))
+            if (!SQLConnect.SQLExecDirect("INSERT INTO `" + myConfig.BanterDBPrefix + "_oneliners` (`BanterID`, `Line`) VALUES (@BanterID, @Line)",
+                                          new MySqlParameter("@BanterID", sBanterID), new MySqlParameter("@Line", textBoxBanterLine.Text)))
                 return;
 
             // Choosing the ID in the reloaded combo box shows its lines.
@@ -157,7 +134,8 @@ namespace Legends_Banter_Plugin
             int iSelected = this.dataGridViewBanterLines.CurrentCell.RowIndex;
             string sBanterID = this.dataGridViewBanterLines.Rows[iSelected].Cells[0].Value.ToString();
             string sLine = this.dataGridViewBanterLines.Rows[iSelected].Cells[1].Value.ToString();
-            if (!ExecBanterCommand("DELETE FROM `" + myConfig.BanterDBPrefix + "_oneliners` WHERE `BanterID` = @BanterID AND `Line` = @Line", sBanterID, sLine))
+            if (!SQLConnect.SQLExecDirect("DELETE FROM `" + myConfig.BanterDBPrefix + "_oneliners` WHERE `BanterID` = @BanterID AND `Line` = @Line",
+                                          new MySqlParameter("@BanterID", sBanterID), new MySqlParameter("@Line", sLine)))
                 return;
 
             // removes from datagrid

@@ -38,8 +38,8 @@ namespace NWN2Toolset
 
         public NWN2BlueprintView BlueprintView { get; } = new NWN2BlueprintView { Dock = DockStyle.Left, Width = 300, SelectionMode = SelectionMode.MultiExtended };
         public NWN2GameModule Module { get; } = new NWN2GameModule();
-        public ToolStripMenuItem PluginsMenu { get; } = new ToolStripMenuItem("Plugins");
 
+        private readonly ToolStripMenuItem pluginsMenu = new ToolStripMenuItem("Plugins");
         private readonly NWN2AreaViewer areaViewer = new NWN2AreaViewer { Dock = DockStyle.Fill, SelectionMode = SelectionMode.MultiExtended };
         private readonly List<INWN2Plugin> plugins = new List<INWN2Plugin>();
 
@@ -54,7 +54,7 @@ namespace NWN2Toolset
             Width = 640;
             Height = 400;
             var menu = new MenuStrip();
-            menu.Items.Add(PluginsMenu);
+            menu.Items.Add(pluginsMenu);
             Controls.Add(areaViewer);
             Controls.Add(BlueprintView);
             Controls.Add(menu);
@@ -94,7 +94,7 @@ namespace NWN2Toolset
         public TD.SandBar.MenuButtonItem GetMenuForPlugin(INWN2Plugin plugin)
         {
             var item = new TD.SandBar.MenuButtonItem(plugin.MenuName);
-            PluginsMenu.DropDownItems.Add(item);
+            pluginsMenu.DropDownItems.Add(item);
             return item;
         }
 
@@ -109,7 +109,7 @@ namespace NWN2Toolset
         }
 
         /// <summary>Every blueprint and trigger with its variables, conversation and scripts, as the property grid shows them.</summary>
-        public string Describe()
+        private string Describe()
         {
             var text = new System.Text.StringBuilder();
             foreach (NWN2CreatureBlueprint creature in BlueprintView.Items)

@@ -52,16 +52,16 @@ namespace OEIShared.IO
     /// <summary>The files of one folder; a missing or unnamed folder holds nothing.</summary>
     public class DirectoryResourceRepository
     {
-        public DirectoryResourceRepository(string directory) { Directory = directory; }
+        private readonly string directory;
 
-        public string Directory { get; }
+        public DirectoryResourceRepository(string directory) { this.directory = directory; }
 
         /// <summary>The file &lt;resref&gt;.&lt;ext&gt; of that type in the folder, else null.</summary>
         public IResourceEntry FindResource(OEIResRef resRef, ushort resourceType)
         {
-            if (Directory == null || !System.IO.Directory.Exists(Directory))
+            if (directory == null || !Directory.Exists(directory))
                 return null;
-            string file = System.IO.Directory.GetFiles(Directory, resRef.Value + ".*")
+            string file = Directory.GetFiles(directory, resRef.Value + ".*")
                 .FirstOrDefault(f => BWResourceTypes.GetResourceType(Path.GetExtension(f).TrimStart('.')) == resourceType);
             return file == null ? null : new DirectoryResourceEntry(resRef, file);
         }

@@ -11,7 +11,7 @@ namespace Legends_Banter_Plugin.Tests
         {
             using (var toolset = new Toolset())
             {
-                Assert.Equal("Legends Banter Plugin", toolset.Host.PluginsMenu.DropDownItems[0].Text);
+                Assert.Equal("Plugins > Legends Banter Plugin", toolset.Host.MainMenuStrip.Items[0].Text + " > " + ((ToolStripMenuItem)toolset.Host.MainMenuStrip.Items[0]).DropDownItems[0].Text);
                 Assert.True(toolset.Main.Visible);
                 Assert.Equal("Legends Banter Plugin v1.5", toolset.Main.Text);
 

@@ -30,7 +30,7 @@ namespace Legends_Banter_Plugin.Tests
             Db.Exec("DELETE FROM leg_convos; DELETE FROM leg_oneliners");
             Host = new NWN2ToolsetMainForm(new[] { typeof(Main_Form).Assembly.Location }.Concat(args).ToArray());
             Host.Show();
-            Host.PluginsMenu.DropDownItems[0].PerformClick();
+            ((ToolStripMenuItem)Host.MainMenuStrip.Items[0]).DropDownItems[0].PerformClick();
             Main = Application.OpenForms.OfType<Main_Form>().Last();
             boxCloser.Tick += (s, e) =>
             {

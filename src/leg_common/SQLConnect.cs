@@ -18,16 +18,18 @@ namespace leg_common
         }
 
         /// <summary>
-        /// Runs one statement on its own connection. A MySQL error is shown in a message box and
-        /// gives false, so callers return without a message of their own.
+        /// Runs one statement, with the values of its parameters, on its own connection. A MySQL
+        /// error is shown in a message box and gives false, so callers return without a message of
+        /// their own.
         /// </summary>
-        public static bool SQLExecDirect(string sCmd)
+        public static bool SQLExecDirect(string sCmd, params MySqlParameter[] aParameters)
         {
             try
             {
                 using (MySqlConnection myConn = new MySqlConnection(new SQLConnect().ConString))
                 using (MySqlCommand myCmd = new MySqlCommand(sCmd, myConn))
                 {
+                    myCmd.Parameters.AddRange(aParameters);
                     myConn.Open();
                     myCmd.ExecuteNonQuery();
                 }
