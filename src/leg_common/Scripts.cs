@@ -14,27 +14,28 @@ namespace leg_common
     {
         public static void UpdateCreatureScripts(NWN2CreatureBlueprint oCreature)
         {
-            oCreature.OnPerception = FindScript("leg_banter_onpercep");
-            oCreature.OnHeartbeat = FindScript("leg_banter_onhb");
-            oCreature.OnDeath = FindScript("leg_banter_ondeath");
-            oCreature.OnEndCombatRound = FindScript("leg_banter_oncombat");
+            MasterConfig myMasterConfig = new MasterConfig();
+            oCreature.OnPerception = FindScript("leg_banter_onpercep", myMasterConfig);
+            oCreature.OnHeartbeat = FindScript("leg_banter_onhb", myMasterConfig);
+            oCreature.OnDeath = FindScript("leg_banter_ondeath", myMasterConfig);
+            oCreature.OnEndCombatRound = FindScript("leg_banter_oncombat", myMasterConfig);
         }
 
         public static void UpdateTriggerScripts(NWN2TriggerInstance oTrigger)
         {
-            oTrigger.OnEnter = FindScript("leg_banter_convo");
+            oTrigger.OnEnter = FindScript("leg_banter_convo", new MasterConfig());
         }
 
         /// <summary>
         /// Looks the script up as Edit_Creature looks up the dialog: the active campaign first when
         /// CampaignLevel is "TRUE", then the module. Null when neither holds it.
         /// </summary>
-        private static IResourceEntry FindScript(string sScript)
+        private static IResourceEntry FindScript(string sScript, MasterConfig myMasterConfig)
         {
             ushort myResourceType = BWResourceTypes.GetResourceType("nss");
             OEIResRef myResRef = new OEIResRef(sScript);
             IResourceEntry myReferenceEntity = null;
-            if (new MasterConfig().CampaignLevel == "TRUE")
+            if (myMasterConfig.CampaignLevel == "TRUE")
             {
                 myReferenceEntity = NWN2CampaignManager.Instance.ActiveCampaign.Repository.FindResource(myResRef, myResourceType);
             }
