@@ -131,6 +131,9 @@ namespace Legends_Banter_Plugin
 
         private void buttonRemove_Click(object sender, EventArgs e)
         {
+            // with an empty grid there is no current cell and nothing to remove
+            if (this.dataGridViewBanterLines.CurrentCell == null)
+                return;
             int iSelected = this.dataGridViewBanterLines.CurrentCell.RowIndex;
             string sBanterID = this.dataGridViewBanterLines.Rows[iSelected].Cells[0].Value.ToString();
             string sLine = this.dataGridViewBanterLines.Rows[iSelected].Cells[1].Value.ToString();

@@ -133,6 +133,8 @@ namespace Legends_Banter_Plugin
             catch (MySqlException myException)
             {
                 MessageBox.Show("Error " + myException.Number + " has occurred: " + myException.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // On a failed insert the form is left as it was and the fields keep their text.
+                return;
             }
 
             //Clear and update the selection dialog
@@ -201,11 +203,15 @@ namespace Legends_Banter_Plugin
         }
 
         /// <summary>
-        /// Works on the grid's current cell. The row leaves the grid before the database delete
-        /// runs, so it stays gone from the grid even if the delete reports an error.
+        /// Works on the grid's current cell; with an empty grid there is none and nothing is
+        /// removed. The row leaves the grid before the database delete runs, so it stays gone from
+        /// the grid even if the delete reports an error.
         /// </summary>
         private void buttonRemove_Click(object sender, EventArgs e)
         {
+            if (dataGridViewConvoMessages.CurrentCell == null)
+                return;
+
             //Store the key columns as variables until we can remove this entry from the database
             String ConvoID = dataGridViewConvoMessages.Rows[dataGridViewConvoMessages.CurrentCell.RowIndex].Cells[0].Value.ToString();
             String TimingID = dataGridViewConvoMessages.Rows[dataGridViewConvoMessages.CurrentCell.RowIndex].Cells[3].Value.ToString();
@@ -295,22 +301,28 @@ namespace Legends_Banter_Plugin
         /// </summary>
         private void dataGridViewConvoMessages_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            String ConvoID = dataGridViewConvoMessages.Rows[dataGridViewConvoMessages.CurrentCell.RowIndex].Cells[0].Value.ToString();
+            // A double-click on a column header comes with row -1 and does nothing.
+            if (e.RowIndex < 0)
+                return;
+
+            String ConvoID = dataGridViewConvoMessages.Rows[e.RowIndex].Cells[0].Value.ToString();
 
             //Double clicking an entry should remove it from the database and make it ready again to write/verify
-            int CurrentRow = dataGridViewConvoMessages.CurrentCell.RowIndex;
-            // Setting this text raises textBoxConvoGroup_TextChanged.
-            textBoxConvoGroup.Text = dataGridViewConvoMessages.Rows[CurrentRow].Cells[0].Value.ToString();
+            int CurrentRow = e.RowIndex;
             textBoxConvoMessage.Text = dataGridViewConvoMessages.Rows[CurrentRow].Cells[1].Value.ToString();
             textBoxObjectTag.Text = dataGridViewConvoMessages.Rows[CurrentRow].Cells[2].Value.ToString();
             textBoxDelay.Text = dataGridViewConvoMessages.Rows[CurrentRow].Cells[3].Value.ToString();
 
 
             //Remove the selected row
-            dataGridViewConvoMessages.Rows.RemoveAt(dataGridViewConvoMessages.CurrentCell.RowIndex);
+            dataGridViewConvoMessages.Rows.RemoveAt(CurrentRow);
 
             //Remove the entry from the database
-            DeleteConvoEntry(textBoxConvoGroup.Text, textBoxDelay.Text, textBoxObjectTag.Text);
+            DeleteConvoEntry(ConvoID, textBoxDelay.Text, textBoxObjectTag.Text);
+
+            // Setting this text raises textBoxConvoGroup_TextChanged, which with no group chosen
+            // reloads the grid, so it comes after the row is read and removed.
+            textBoxConvoGroup.Text = ConvoID;
         }
 
         /// <summary>

@@ -221,10 +221,13 @@ namespace Legends_Banter_Plugin
         }
 
         /// <summary>
-        /// Needs a current cell to read from; with an empty grid CurrentCell is null.
+        /// Needs a current cell to read from; with an empty grid CurrentCell is null and nothing is
+        /// removed.
         /// </summary>
         private void buttonRemove_Click(object sender, EventArgs e)
         {
+            if (this.dataGridViewConvoMessages.CurrentCell == null)
+                return;
             // deletes record
             string sID = this.dataGridViewConvoMessages.Rows[this.dataGridViewConvoMessages.CurrentCell.RowIndex].Cells[0].Value.ToString();
             string sDelay = this.dataGridViewConvoMessages.Rows[this.dataGridViewConvoMessages.CurrentCell.RowIndex].Cells[3].Value.ToString();
@@ -295,22 +298,23 @@ namespace Legends_Banter_Plugin
         private void dataGridViewConvoMessages_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // when user double-clicks a cell, the contents are loaded into the appropriate textboxes
-            // for easier editing
-            string sID = this.dataGridViewConvoMessages.Rows[this.dataGridViewConvoMessages.CurrentCell.RowIndex].Cells[0].Value.ToString();
-            int iSelected = this.dataGridViewConvoMessages.CurrentCell.RowIndex;
+            // for easier editing; a double-click on a column header (row -1) does nothing
+            if (e.RowIndex < 0)
+                return;
+            string sID = this.dataGridViewConvoMessages.Rows[e.RowIndex].Cells[0].Value.ToString();
+            int iSelected = e.RowIndex;
 
-            this.textBoxConvoGroup.Text = this.dataGridViewConvoMessages.Rows[iSelected].Cells[0].Value.ToString();
             this.textBoxConvoMessage.Text = this.dataGridViewConvoMessages.Rows[iSelected].Cells[1].Value.ToString();
             this.textBoxObjectTag.Text = this.dataGridViewConvoMessages.Rows[iSelected].Cells[2].Value.ToString();
             this.textBoxDelay.Text = this.dataGridViewConvoMessages.Rows[iSelected].Cells[3].Value.ToString();
 
-            // removes entry from DBase
-            if (!SQLConnect.SQLExecDirect("DELETE FROM `" + myConfig.BanterDBPrefix + "_convos` WHERE `ConvoID` = '" + Utility.GetCleanString(this.textBoxConvoGroup.Text) + "' AND `TimingID` = '" + Utility.GetCleanString(this.textBoxDelay.Text) + "' AND `NPCTag` = '" + Utility.GetCleanString(this.textBoxObjectTag.Text) + "'"))
-                return;
+            // removes entry from DBase, then from datagrid
+            if (SQLConnect.SQLExecDirect("DELETE FROM `" + myConfig.BanterDBPrefix + "_convos` WHERE `ConvoID` = '" + Utility.GetCleanString(sID) + "' AND `TimingID` = '" + Utility.GetCleanString(this.textBoxDelay.Text) + "' AND `NPCTag` = '" + Utility.GetCleanString(this.textBoxObjectTag.Text) + "'"))
+                this.dataGridViewConvoMessages.Rows.RemoveAt(iSelected);
 
-            // removes entry from datagrid; setting the group text box above may have reloaded the
-            // grid and moved the current cell, so the row is the one remembered before
-            this.dataGridViewConvoMessages.Rows.RemoveAt(iSelected);
+            // set last: with no group chosen in the combo box, a new group text reloads the grid,
+            // which would move the rows read and removed above
+            this.textBoxConvoGroup.Text = sID;
         }
 
         /// <summary>

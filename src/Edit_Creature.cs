@@ -216,9 +216,9 @@ namespace Legends_Banter_Plugin
                 OEIResRef myResRef = new OEIResRef("leg_banter_speak");
                 OEIShared.IO.IResourceEntry myReferenceEntity = null;
                 // The active campaign's repository is searched first, and only when CampaignLevel
-                // is exactly "TRUE". The module repository is the fallback when nothing is found
-                // there.
-                if (myMasterConfig.CampaignLevel == "TRUE")
+                // is exactly "TRUE" and a campaign is open. The module repository is the fallback
+                // when nothing is found there.
+                if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
                     NWN2Campaign myCampaign = new NWN2Campaign();
                     myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
@@ -228,9 +228,9 @@ namespace Legends_Banter_Plugin
                 {
                     myReferenceEntity = NWN2ToolsetMainForm.App.Module.Repository.FindResource(myResRef, myResourceType);
                 }
-                // This assigns whatever the lookups returned, so it is null when neither
-                // repository holds the resource.
-                myCreatureBlueprint.Conversation = myReferenceEntity;
+                // When neither repository holds the resource, the creature keeps its conversation.
+                if (myReferenceEntity != null)
+                    myCreatureBlueprint.Conversation = myReferenceEntity;
             }
             this.Hide();
             Close();

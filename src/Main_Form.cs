@@ -17,7 +17,8 @@ namespace Legends_Banter_Plugin
     public partial class Main_Form : Form
     {
         /// <summary>
-        /// Each menu handler below creates a new dialog instance per click.
+        /// Each menu handler below creates a new dialog instance per click, and disposes it once it
+        /// closes.
         /// </summary>
         public Main_Form()
         {
@@ -31,6 +32,7 @@ namespace Legends_Banter_Plugin
             // ShowDialog is modal: this window's menus stay blocked until the banter dialog
             // closes, so no second dialog can be opened from here meanwhile.
             farhold_banter.ShowDialog();
+            farhold_banter.Dispose();
 
         } // End of menuBanter_Click
 
@@ -54,6 +56,7 @@ namespace Legends_Banter_Plugin
         {
             Configuration leg_banter_config = new Configuration();
             leg_banter_config.ShowDialog();
+            leg_banter_config.Dispose();
 
         } // End of menuConfigure_Click
 
@@ -61,6 +64,7 @@ namespace Legends_Banter_Plugin
         {
             Edit_Creature edit_creature = new Edit_Creature();
             edit_creature.ShowDialog();
+            edit_creature.Dispose();
 
         } // End of menuEditCreatureBlueprint_Click
 
@@ -74,6 +78,7 @@ namespace Legends_Banter_Plugin
         {
             About leg_banter_about = new About();
             leg_banter_about.ShowDialog();
+            leg_banter_about.Dispose();
 
         } // End of menuHelpAbout_Click
 
@@ -90,6 +95,7 @@ namespace Legends_Banter_Plugin
         {
             Conversations conversations = new Conversations();
             conversations.ShowDialog();
+            conversations.Dispose();
 
         } // End of conversationsToolStripMenuItem_Click
 
@@ -97,6 +103,7 @@ namespace Legends_Banter_Plugin
         {
             Conversation_Trigger conversation_trigger = new Conversation_Trigger();
             conversation_trigger.ShowDialog();
+            conversation_trigger.Dispose();
 
         } // End of triggerInstanceToolStripMenuItem_Click
     } // End of Main_Form Class

@@ -31,7 +31,7 @@ namespace NWN2Toolset.NWN2.Data.Campaign
     {
         public static NWN2CampaignManager Instance { get; } = new NWN2CampaignManager();
 
-        public NWN2Campaign ActiveCampaign { get; set; } = new NWN2Campaign();
+        public NWN2Campaign ActiveCampaign { get; set; }
     }
 }
 

@@ -43,12 +43,13 @@ namespace NWN2Toolset
         private readonly List<INWN2Plugin> plugins = new List<INWN2Plugin>();
 
         /// <summary>
-        /// Arguments: plug-in assembly paths, --module DIR, --campaign DIR, --creature TAG and --trigger TAG.
+        /// Arguments: plug-in assembly paths, --module DIR, --campaign DIR (without it no campaign is open),
+        /// --creature TAG and --trigger TAG.
         /// </summary>
         public NWN2ToolsetMainForm(string[] args)
         {
             App = this;
-            NWN2CampaignManager.Instance.ActiveCampaign = new NWN2Campaign();
+            NWN2CampaignManager.Instance.ActiveCampaign = null;
             Text = "Toolset (stand-in)";
             Width = 640;
             Height = 400;
@@ -65,7 +66,7 @@ namespace NWN2Toolset
                 switch (args[i])
                 {
                     case "--module": Module.Repository = new DirectoryResourceRepository(args[++i]); break;
-                    case "--campaign": NWN2CampaignManager.Instance.ActiveCampaign.Repository = new DirectoryResourceRepository(args[++i]); break;
+                    case "--campaign": NWN2CampaignManager.Instance.ActiveCampaign = new NWN2Campaign { Repository = new DirectoryResourceRepository(args[++i]) }; break;
                     case "--creature": BlueprintView.Items.Add(new NWN2CreatureBlueprint { Tag = args[++i] }); break;
                     case "--trigger": areaViewer.Items.Add(new NWN2TriggerInstance { Tag = args[++i] }); break;
                     default: pluginPaths.Add(args[i]); break;

@@ -21,6 +21,13 @@ namespace Legends_Banter_Plugin.Tests
             Toolset.Click(form, "buttonAdd");
         }
 
+        static void DoubleClick(Form form, int column, int row) =>
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Toolset.Find<DataGridView>(form, "dataGridViewConvoMessages"), new object[] { new DataGridViewCellEventArgs(column, row) });
+
+        static string Boxes(Form form) =>
+            string.Join("|", new[] { "textBoxConvoGroup", "textBoxConvoMessage", "textBoxObjectTag", "textBoxDelay" }.Select(n => Toolset.Find<TextBox>(form, n).Text));
+
         static void Select(Form form, int row)
         {
             var grid = Toolset.Find<DataGridView>(form, "dataGridViewConvoMessages");
@@ -34,6 +41,7 @@ namespace Legends_Banter_Plugin.Tests
             {
                 toolset.Menu(form =>
                 {
+                    Toolset.Click(form, "buttonRemove");
                     Add(form, "market", "Fresh fish!", "merchant", "");
                     Assert.Equal(new[] { "No Time Delay" }, toolset.Boxes);
                     Assert.Empty(Db.Rows("SELECT * FROM leg_convos"));
@@ -62,12 +70,25 @@ namespace Legends_Banter_Plugin.Tests
                 {
                     Assert.Equal(new[] { "gate|Who goes there?|guard|2", "gate|Halt!|guard|10", "inn|Welcome|keeper|5" }, Grid(form));
                     Select(form, 1);
-                    typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(Toolset.Find<DataGridView>(form, "dataGridViewConvoMessages"), new object[] { new DataGridViewCellEventArgs(0, 1) });
+                    // a double-click on a column header, which .NET raises with row -1 (Mono's grid raises none)
+                    typeof(Conversations).GetMethod("dataGridViewConvoMessages_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { null, new DataGridViewCellEventArgs(0, -1) });
+                    Assert.Equal("|||", Boxes(form));
+                    Assert.Equal(3, Db.Rows("SELECT * FROM leg_convos").Count);
 
-                    Assert.Equal("gate|Halt!|guard|10", string.Join("|", new[] { "textBoxConvoGroup", "textBoxConvoMessage", "textBoxObjectTag", "textBoxDelay" }.Select(n => Toolset.Find<TextBox>(form, n).Text)));
+                    DoubleClick(form, 0, 1);
+                    Assert.Equal("gate|Halt!|guard|10", Boxes(form));
                     Assert.Equal(new[] { "gate|Who goes there?|guard|2", "inn|Welcome|keeper|5" }, Grid(form));
                     Assert.Equal(new[] { "gate|2|guard|Who goes there?", "inn|5|keeper|Welcome" }, Db.Rows("SELECT * FROM leg_convos ORDER BY ConvoID, TimingID"));
+
+                    // a grid sorted by its Message header, and a line of another group than the box holds
+                    var grid = Toolset.Find<DataGridView>(form, "dataGridViewConvoMessages");
+                    grid.Sort(grid.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+                    Select(form, 0);
+                    DoubleClick(form, 0, 0);
+                    Assert.Equal("inn|Welcome|keeper|5", Boxes(form));
+                    Assert.Equal(new[] { "gate|Who goes there?|guard|2" }, Grid(form));
+                    Assert.Equal(new[] { "gate|2|guard|Who goes there?" }, Db.Rows("SELECT * FROM leg_convos"));
                     Toolset.Click(form, "buttonBanterFinish");
                 }, "File", "Conversations");
             }

@@ -71,6 +71,7 @@ namespace Legends_Banter_Plugin.Tests
             {
                 toolset.Menu(form =>
                 {
+                    Toolset.Click(form, "buttonRemove");
                     Add(form, "greet", "");
                     Assert.Equal(new[] { "No Banter Line" }, toolset.Boxes);
                     Assert.Empty(Db.Rows("SELECT * FROM leg_oneliners"));

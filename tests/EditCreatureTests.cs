@@ -76,6 +76,26 @@ namespace Legends_Banter_Plugin.Tests
         }
 
         [Fact]
+        public void NoCampaignOpen_TheDialogAndScriptsComeFromTheModule()
+        {
+            string module = Toolset.Folder(Resources);
+            using (var toolset = new Toolset("--creature", "town_guard", "--module", module))
+            {
+                Db.Exec("INSERT INTO leg_oneliners VALUES ('greet', 'Hello')");
+                toolset.Host.BlueprintView.SelectedIndex = 0;
+                toolset.Menu(form =>
+                {
+                    Toolset.Find<ComboBox>(form, "comboBoxOnConversation").SelectedItem = "greet";
+                    Toolset.Click(form, "buttonFinish");
+                }, "File", "Edit", "Creature Blueprint");
+
+                var creature = (NWN2CreatureBlueprint)toolset.Host.BlueprintView.Items[0];
+                Assert.Equal(Path.Combine(module, "leg_banter_speak.dlg"), creature.Conversation.FileName);
+                Assert.Equal(Path.Combine(module, "leg_banter_onhb.nss"), creature.OnHeartbeat.FileName);
+            }
+        }
+
+        [Fact]
         public void NoCreatureSelected_SaysSoAndCloses()
         {
             using (var toolset = new Toolset("--creature", "town_guard"))

@@ -28,14 +28,14 @@ namespace leg_common
 
         /// <summary>
         /// Looks the script up as Edit_Creature looks up the dialog: the active campaign first when
-        /// CampaignLevel is "TRUE", then the module. Null when neither holds it.
+        /// CampaignLevel is "TRUE" and a campaign is open, then the module. Null when neither holds it.
         /// </summary>
         private static IResourceEntry FindScript(string sScript, MasterConfig myMasterConfig)
         {
             ushort myResourceType = BWResourceTypes.GetResourceType("nss");
             OEIResRef myResRef = new OEIResRef(sScript);
             IResourceEntry myReferenceEntity = null;
-            if (myMasterConfig.CampaignLevel == "TRUE")
+            if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
                 myReferenceEntity = NWN2CampaignManager.Instance.ActiveCampaign.Repository.FindResource(myResRef, myResourceType);
             }
