@@ -98,15 +98,15 @@ namespace Legends_Banter_Plugin
                             // Fields 1 to 3 are kept as objects so whatever type or DBNull the
                             // column holds reaches the grid without a cast; only field 0 is read
                             // as a string.
-                            Object oNPCTag = myReader.GetValue(1);
-                            Object oMessage = myReader.GetValue(2);
-                            Object oWhen = myReader.GetValue(3);
+                            Object oWhen = myReader.GetValue(1);
+                            Object oNPCTag = myReader.GetValue(2);
+                            Object oMessage = myReader.GetValue(3);
 
                             // Cell order here is what buttonRemove_Click and the double-click
                             // handler rely on. Cell 0 gets field 0, cell 1 gets field 3, cell 2
                             // gets field 2 and cell 3 gets field 1. Changing it means changing the
                             // cell indexes read there.
-                            dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oWhen, oMessage, oNPCTag });
+                            dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oMessage, oNPCTag, oWhen });
                         }
                     }
                 }
@@ -198,11 +198,11 @@ namespace Legends_Banter_Plugin
                         while (myReader.Read())
                         {
                             string sConvoID = myReader.GetString(0);
-                            Object oNPCTag = myReader.GetValue(1);
-                            Object oMessage = myReader.GetValue(2);
-                            Object oWhen = myReader.GetValue(3);
+                            Object oWhen = myReader.GetValue(1);
+                            Object oNPCTag = myReader.GetValue(2);
+                            Object oMessage = myReader.GetValue(3);
 
-                            dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oWhen, oMessage, oNPCTag });
+                            dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oMessage, oNPCTag, oWhen });
                         }
                     }
                 }
@@ -275,11 +275,11 @@ namespace Legends_Banter_Plugin
                             while (myReader.Read())
                             {
                                 string sConvoID = myReader.GetString(0);
-                                Object oNPCTag = myReader.GetValue(1);
-                                Object oMessage = myReader.GetValue(2);
-                                Object oWhen = myReader.GetValue(3);
+                                Object oWhen = myReader.GetValue(1);
+                                Object oNPCTag = myReader.GetValue(2);
+                                Object oMessage = myReader.GetValue(3);
 
-                                dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oWhen, oMessage, oNPCTag });
+                                dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oMessage, oNPCTag, oWhen });
                             }
                         }
                     }
@@ -302,15 +302,14 @@ namespace Legends_Banter_Plugin
             if (e.RowIndex < 0)
                 return;
             string sID = this.dataGridViewConvoMessages.Rows[e.RowIndex].Cells[0].Value.ToString();
-            int iSelected = e.RowIndex;
 
-            this.textBoxConvoMessage.Text = this.dataGridViewConvoMessages.Rows[iSelected].Cells[1].Value.ToString();
-            this.textBoxObjectTag.Text = this.dataGridViewConvoMessages.Rows[iSelected].Cells[2].Value.ToString();
-            this.textBoxDelay.Text = this.dataGridViewConvoMessages.Rows[iSelected].Cells[3].Value.ToString();
+            this.textBoxConvoMessage.Text = this.dataGridViewConvoMessages.Rows[e.RowIndex].Cells[1].Value.ToString();
+            this.textBoxObjectTag.Text = this.dataGridViewConvoMessages.Rows[e.RowIndex].Cells[2].Value.ToString();
+            this.textBoxDelay.Text = this.dataGridViewConvoMessages.Rows[e.RowIndex].Cells[3].Value.ToString();
 
             // removes entry from DBase, then from datagrid
             if (SQLConnect.SQLExecDirect("DELETE FROM `" + myConfig.BanterDBPrefix + "_convos` WHERE `ConvoID` = '" + Utility.GetCleanString(sID) + "' AND `TimingID` = '" + Utility.GetCleanString(this.textBoxDelay.Text) + "' AND `NPCTag` = '" + Utility.GetCleanString(this.textBoxObjectTag.Text) + "'"))
-                this.dataGridViewConvoMessages.Rows.RemoveAt(iSelected);
+                this.dataGridViewConvoMessages.Rows.RemoveAt(e.RowIndex);
 
             // set last: with no group chosen in the combo box, a new group text reloads the grid,
             // which would move the rows read and removed above
@@ -339,11 +338,11 @@ namespace Legends_Banter_Plugin
                         while (myReader.Read())
                         {
                             string sConvoID = myReader.GetString(0);
-                            Object oNPCTag = myReader.GetValue(1);
-                            Object oMessage = myReader.GetValue(2);
-                            Object oWhen = myReader.GetValue(3);
+                            Object oWhen = myReader.GetValue(1);
+                            Object oNPCTag = myReader.GetValue(2);
+                            Object oMessage = myReader.GetValue(3);
 
-                            dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oWhen, oMessage, oNPCTag });
+                            dataGridViewConvoMessages.Rows.Add(new Object[] { sConvoID, oMessage, oNPCTag, oWhen });
                         }
                     }
                 }
