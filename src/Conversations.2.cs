@@ -308,14 +308,13 @@ namespace Legends_Banter_Plugin
             String ConvoID = dataGridViewConvoMessages.Rows[e.RowIndex].Cells[0].Value.ToString();
 
             //Double clicking an entry should remove it from the database and make it ready again to write/verify
-            int CurrentRow = e.RowIndex;
-            textBoxConvoMessage.Text = dataGridViewConvoMessages.Rows[CurrentRow].Cells[1].Value.ToString();
-            textBoxObjectTag.Text = dataGridViewConvoMessages.Rows[CurrentRow].Cells[2].Value.ToString();
-            textBoxDelay.Text = dataGridViewConvoMessages.Rows[CurrentRow].Cells[3].Value.ToString();
+            textBoxConvoMessage.Text = dataGridViewConvoMessages.Rows[e.RowIndex].Cells[1].Value.ToString();
+            textBoxObjectTag.Text = dataGridViewConvoMessages.Rows[e.RowIndex].Cells[2].Value.ToString();
+            textBoxDelay.Text = dataGridViewConvoMessages.Rows[e.RowIndex].Cells[3].Value.ToString();
 
 
             //Remove the selected row
-            dataGridViewConvoMessages.Rows.RemoveAt(CurrentRow);
+            dataGridViewConvoMessages.Rows.RemoveAt(e.RowIndex);
 
             //Remove the entry from the database
             DeleteConvoEntry(ConvoID, textBoxDelay.Text, textBoxObjectTag.Text);
