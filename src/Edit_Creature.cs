@@ -45,14 +45,13 @@ namespace Legends_Banter_Plugin
         {
             foreach (object item in NWN2ToolsetMainForm.App.BlueprintView.Selection)
             {
-                var creature = new NWN2CreatureBlueprint();
                 // The type must match exactly, so objects of a type derived from
                 // NWN2CreatureBlueprint in the selection are skipped. Only the first matching
                 // creature is edited; the method returns once it is loaded, and any further
                 // selected blueprints are ignored.
-                if (item.GetType() == creature.GetType())
+                if (item.GetType() == typeof(NWN2CreatureBlueprint))
                 {
-                    creature = (NWN2CreatureBlueprint)item;
+                    var creature = (NWN2CreatureBlueprint)item;
                     if (creature != null)
                     {
                         // The comparison is exact and case-sensitive. These controls start
@@ -220,8 +219,7 @@ namespace Legends_Banter_Plugin
                 // when nothing is found there.
                 if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
                 {
-                    NWN2Campaign myCampaign = new NWN2Campaign();
-                    myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
+                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
                     myReferenceEntity = myCampaign.Repository.FindResource(myResRef, myResourceType);
                 }
                 if (myReferenceEntity == null)
