@@ -211,21 +211,10 @@ namespace Legends_Banter_Plugin
             {
                 // The resource type is looked up by the "dlg" extension rather than given as a
                 // number.
-                ushort myResourceType = BWResourceTypes.GetResourceType("dlg");
-                OEIResRef myResRef = new OEIResRef("leg_banter_speak");
-                OEIShared.IO.IResourceEntry myReferenceEntity = null;
                 // The active campaign's repository is searched first, and only when CampaignLevel
                 // is exactly "TRUE" and a campaign is open. The module repository is the fallback
-                // when nothing is found there.
-                if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
-                {
-                    NWN2Campaign myCampaign = NWN2CampaignManager.Instance.ActiveCampaign;
-                    myReferenceEntity = myCampaign.Repository.FindResource(myResRef, myResourceType);
-                }
-                if (myReferenceEntity == null)
-                {
-                    myReferenceEntity = NWN2ToolsetMainForm.App.Module.Repository.FindResource(myResRef, myResourceType);
-                }
+                // when nothing is found there. The banter scripts are looked up the same way.
+                OEIShared.IO.IResourceEntry myReferenceEntity = Scripts.FindResource("leg_banter_speak", "dlg", myMasterConfig);
                 // When neither repository holds the resource, the creature keeps its conversation.
                 if (myReferenceEntity != null)
                     myCreatureBlueprint.Conversation = myReferenceEntity;

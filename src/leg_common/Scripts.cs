@@ -15,25 +15,26 @@ namespace leg_common
         public static void UpdateCreatureScripts(NWN2CreatureBlueprint oCreature)
         {
             MasterConfig myMasterConfig = new MasterConfig();
-            oCreature.OnPerception = FindScript("leg_banter_onpercep", myMasterConfig);
-            oCreature.OnHeartbeat = FindScript("leg_banter_onhb", myMasterConfig);
-            oCreature.OnDeath = FindScript("leg_banter_ondeath", myMasterConfig);
-            oCreature.OnEndCombatRound = FindScript("leg_banter_oncombat", myMasterConfig);
+            oCreature.OnPerception = FindResource("leg_banter_onpercep", "nss", myMasterConfig);
+            oCreature.OnHeartbeat = FindResource("leg_banter_onhb", "nss", myMasterConfig);
+            oCreature.OnDeath = FindResource("leg_banter_ondeath", "nss", myMasterConfig);
+            oCreature.OnEndCombatRound = FindResource("leg_banter_oncombat", "nss", myMasterConfig);
         }
 
         public static void UpdateTriggerScripts(NWN2TriggerInstance oTrigger)
         {
-            oTrigger.OnEnter = FindScript("leg_banter_convo", new MasterConfig());
+            oTrigger.OnEnter = FindResource("leg_banter_convo", "nss", new MasterConfig());
         }
 
         /// <summary>
-        /// Looks the script up as Edit_Creature looks up the dialog: the active campaign first when
-        /// CampaignLevel is "TRUE" and a campaign is open, then the module. Null when neither holds it.
+        /// Looks a resource up by name and extension, for the banter scripts and Edit_Creature's
+        /// dialog: the active campaign first when CampaignLevel is "TRUE" and a campaign is open,
+        /// then the module. Null when neither holds it.
         /// </summary>
-        private static IResourceEntry FindScript(string sScript, MasterConfig myMasterConfig)
+        internal static IResourceEntry FindResource(string sResRef, string sExtension, MasterConfig myMasterConfig)
         {
-            ushort myResourceType = BWResourceTypes.GetResourceType("nss");
-            OEIResRef myResRef = new OEIResRef(sScript);
+            ushort myResourceType = BWResourceTypes.GetResourceType(sExtension);
+            OEIResRef myResRef = new OEIResRef(sResRef);
             IResourceEntry myReferenceEntity = null;
             if (myMasterConfig.CampaignLevel == "TRUE" && NWN2CampaignManager.Instance.ActiveCampaign != null)
             {
